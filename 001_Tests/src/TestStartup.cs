@@ -22,7 +22,7 @@ namespace Tests
 
         private static void ValidateServices(IServiceCollection services)
         {
-            var serviceProvider = services.BuildServiceProvider();
+            using var serviceProvider = services.BuildServiceProvider();
 
             // Throws if IControllerFactory or its dependencies are unregistered, failing startup
             // early; the resolved instance is not used further.

@@ -11,10 +11,13 @@ namespace Tests
     public class TestStartup : Startup
     {
         /// <summary>
-        /// Runs after the base service registration, so the mock DbContext replaces the real one
+        /// Runs the base service registration, then the mock DbContext replaces the real one
         /// before any controller is built.
         /// </summary>
         public void ConfigureTestServices(IServiceCollection services) 
-            => MockTestDependenciesHelper.AddMockTestDbContext(services);
+        {
+            base.ConfigureServices(services);
+            MockTestDependenciesHelper.AddMockTestDbContext(services);
+        }
     }
 }

@@ -1,5 +1,5 @@
 // A stand-in for the test library MyTested.AspNetCore.Mvc, which NuGet here does not serve:
-// own code with only the members that the tests call.
+// own code with only the members called.
 namespace MyTested.AspNetCore.Mvc
 {
     using System;
@@ -7,7 +7,9 @@ namespace MyTested.AspNetCore.Mvc
     using System.Reflection;
     using System.Runtime.CompilerServices;
     using System.Threading.Tasks;
+    using Microsoft.AspNetCore.Http;
     using Microsoft.AspNetCore.Mvc;
+    using Microsoft.AspNetCore.Mvc.Controllers;
     using Microsoft.AspNetCore.Mvc.Infrastructure;
     using Microsoft.Extensions.Configuration;
     using Microsoft.Extensions.DependencyInjection;
@@ -21,16 +23,18 @@ namespace MyTested.AspNetCore.Mvc
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static MyController<TController> Instance()
         {
-            var startupType = Assembly.GetCallingAssembly().GetTypes().Single(type => type.Name == "TestStartup");
-            var configuration = new ServiceCollection()
-                .AddSingleton<IConfiguration>(new ConfigurationBuilder().Build())
-                .BuildServiceProvider();
-            dynamic startup = ActivatorUtilities.CreateInstance(configuration, startupType);
-            var services = new ServiceCollection();
-            startup.ConfigureServices(services);
+            var services = new ServiceCollection().AddSingleton<IConfiguration>(new ConfigurationBuilder().Build());
+            dynamic startup = ActivatorUtilities.CreateInstance(
+                services.BuildServiceProvider(),
+                Assembly.GetCallingAssembly().GetTypes().Single(type => type.Name == "TestStartup"));
             startup.ConfigureTestServices(services);
-            return new MyController<TController>(
-                ActivatorUtilities.CreateInstance<TController>(services.BuildServiceProvider()));
+            var provider = services.BuildServiceProvider();
+            return new MyController<TController>((TController)provider.GetRequiredService<IControllerActivator>()
+                .Create(new ControllerContext
+                {
+                    HttpContext = new DefaultHttpContext { RequestServices = provider },
+                    ActionDescriptor = new ControllerActionDescriptor { ControllerTypeInfo = typeof(TController).GetTypeInfo() }
+                }));
         }
 
         public ActionCall Calling(Func<TController, object> action) => new ActionCall(action(controller));
