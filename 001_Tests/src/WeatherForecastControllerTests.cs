@@ -11,7 +11,7 @@ namespace Tests
     public class WeatherForecastControllerTests
     {
         [Xunit.Fact]
-        public void ListShouldReturnWeatherForecastItems_Variant_1()
+        public void GetShouldReturnWeatherForecastItems_Variant_1()
             => MyController<WeatherForecastController>.Instance()
                 .Calling(c => c.Get())
                 .ShouldReturn()
@@ -20,7 +20,7 @@ namespace Tests
                         model.Count().Should().Be(5)));
 
         [Xunit.Fact]
-        public void ListShouldReturnWeatherForecastItems_Variant_2()
+        public void GetShouldReturnWeatherForecastItems_Variant_2()
             => MyController<WeatherForecastController>.Instance()
                 .Calling(c => c.Get())
                 .ShouldReturn()
@@ -36,7 +36,7 @@ namespace Tests
                     }));
 
         [Xunit.Fact]
-        public void ListShouldReturnWeatherForecastItems_Variant_3()
+        public void GetShouldReturnWeatherForecastItems_Variant_3()
             => MyController<WeatherForecastController>.Instance()
                 .Calling(c => c.Get())
                 .ShouldReturn()
@@ -56,7 +56,7 @@ namespace Tests
         /// object result carrying that sequence.
         /// </summary>
         [Xunit.Fact]
-        public void ListShouldReturnWeatherForecastItems_Variant_4()
+        public void GetShouldReturnWeatherForecastItems_Variant_4()
             => MyController<WeatherForecastController>.Instance()
                 .Calling(c => c.Get())
                 .ShouldReturn()
