@@ -22,35 +22,35 @@ namespace Tests
         }
 
         /// <summary>
-        /// Despite its name, this test targets AdoptionController.Search and expects a view whose
+        /// Targets AdoptionController.Search and expects a view whose
         /// model is a List of GetPet.
         /// </summary>
         [Fact]
-        public void ListShouldReturnWeatherForecastItems_Variant_2()
+        public void SearchShouldReturnPetItems_Variant_2()
         {
             // Arrange
-            var numberString = "5";
+            var age = "5";
 
             // Act and
             // Assert
             MyController<AdoptionController>
                 .Instance()
-                .Calling(h => h.Search(numberString, numberString))
+                .Calling(h => h.Search(age, age))
                 .ShouldReturn()
                 .View(v => v.WithModelOfType<List<GetPet>>());
         }
 
         [Fact]
-        public void ListShouldReturnWeatherForecastItems_Variant_3()
+        public void SearchShouldReturnPetItems_Variant_3()
         {
             // Arrange
-            var numberString = "5";
+            var age = "5";
 
             // Act and
             // Assert
             MyController<AdoptionController>
                 .Instance()
-                .Calling(h => h.Search(numberString, numberString))
+                .Calling(h => h.Search(age, age))
                 .ShouldReturn()
                 .View(v => v.WithModelOfType<List<GetPet>>());
         }
