@@ -26,7 +26,7 @@ namespace Tests
 
             // Throws if IControllerFactory or its dependencies are unregistered, failing startup
             // early; the resolved instance is not used further.
-            var controllerFactory = serviceProvider.GetRequiredService<IControllerFactory>();
+            serviceProvider.GetRequiredService<IControllerFactory>();
         }
     }
 }
